@@ -53,6 +53,15 @@ namespace Lib
             return cmd;
         }
 
+        // what a command did: rows changed are said by done, none by none; -1, its error was shown already
+        public static void Say(int rows, string done, string none)
+        {
+            if (rows == 0)
+                MessageBox.Show(none);
+            else if (rows > 0)
+                MessageBox.Show(done);
+        }
+
         // a code typed in box; an empty or non-numeric one is refused with a message
         public static bool Code(TextBox box, out int code)
         {

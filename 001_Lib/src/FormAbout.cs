@@ -50,7 +50,7 @@ namespace Lib
             // 
             // FormAbout
             // 
-            this.ClientSize = new Size(420, 160);
+            this.ClientSize = new Size(600, 160);
             this.Controls.Add(this.pictureBox1);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.label2);

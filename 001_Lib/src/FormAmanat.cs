@@ -100,13 +100,8 @@ namespace Lib
         private void button2_Click(object sender, EventArgs e)
         {
             int book;
-            if (!Db.Code(textBox2, out book))
-                return;
-            int rows = Db.Execute("DELETE FROM Amanat WHERE BookID = @p0", book);
-            if (rows == 0)
-                MessageBox.Show("این کتاب امانت نیست");
-            else if (rows > 0)
-                MessageBox.Show("کتاب بازگشت داده شد");
+            if (Db.Code(textBox2, out book))
+                Db.Say(Db.Execute("DELETE FROM Amanat WHERE BookID = @p0", book), "کتاب بازگشت داده شد", "این کتاب امانت نیست");
         }
     }
 }

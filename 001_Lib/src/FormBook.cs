@@ -24,6 +24,9 @@ namespace Lib
         private Button button3;
         private Button button4;
 
+        // said where no book has the code
+        private const string none = "کتابی با این کد یافت نشد";
+
         public FormBook()
         {
             InitializeComponent();
@@ -108,8 +111,8 @@ namespace Lib
         {
             int id;
             if (Db.Code(textBox1, out id))
-                Say(Db.Execute("INSERT INTO Book VALUES (@p0, @p1, @p2, @p3)",
-                    id, textBox2.Text, textBox3.Text, textBox4.Text), "کتاب ثبت شد");
+                Db.Say(Db.Execute("INSERT INTO Book VALUES (@p0, @p1, @p2, @p3)",
+                    id, textBox2.Text, textBox3.Text, textBox4.Text), "کتاب ثبت شد", none);
         }
 
         private void button2_Click(object sender, EventArgs e)
@@ -120,7 +123,7 @@ namespace Lib
             DataTable t = Db.Read("SELECT Title, Author, Publisher FROM Book WHERE BookID = @p0", id);
             if (t.Rows.Count == 0)
             {
-                Say(0, null);
+                MessageBox.Show(none);
                 return;
             }
             textBox2.Text = t.Rows[0][0].ToString();
@@ -132,24 +135,15 @@ namespace Lib
         {
             int id;
             if (Db.Code(textBox1, out id))
-                Say(Db.Execute("UPDATE Book SET Title = @p1, Author = @p2, Publisher = @p3 WHERE BookID = @p0",
-                    id, textBox2.Text, textBox3.Text, textBox4.Text), "اطلاعات کتاب ویرایش شد");
+                Db.Say(Db.Execute("UPDATE Book SET Title = @p1, Author = @p2, Publisher = @p3 WHERE BookID = @p0",
+                    id, textBox2.Text, textBox3.Text, textBox4.Text), "اطلاعات کتاب ویرایش شد", none);
         }
 
         private void button4_Click(object sender, EventArgs e)
         {
             int id;
             if (Db.Code(textBox1, out id))
-                Say(Db.Execute("DELETE FROM Book WHERE BookID = @p0", id), "کتاب حذف شد");
-        }
-
-        // rows changed: none means no book has the code; -1, the database's error was shown
-        private void Say(int rows, string text)
-        {
-            if (rows == 0)
-                MessageBox.Show("کتابی با این کد یافت نشد");
-            else if (rows > 0)
-                MessageBox.Show(text);
+                Db.Say(Db.Execute("DELETE FROM Book WHERE BookID = @p0", id), "کتاب حذف شد", none);
         }
     }
 }

@@ -25,6 +25,9 @@ namespace Lib
         private Button button2;
         private Button button3;
 
+        // said where no member has the code
+        private const string none = "عضوی با این کد یافت نشد";
+
         public FormEditMember()
         {
             InitializeComponent();
@@ -115,7 +118,7 @@ namespace Lib
             DataTable t = Db.Read("SELECT Name, Family, Phone, Address FROM Member WHERE MemberID = @p0", id);
             if (t.Rows.Count == 0)
             {
-                Say(0, null);
+                MessageBox.Show(none);
                 return;
             }
             textBox2.Text = t.Rows[0][0].ToString();
@@ -128,24 +131,15 @@ namespace Lib
         {
             int id;
             if (Db.Code(textBox1, out id))
-                Say(Db.Execute("UPDATE Member SET Name = @p1, Family = @p2, Phone = @p3, Address = @p4 WHERE MemberID = @p0",
-                    id, textBox2.Text, textBox3.Text, textBox4.Text, textBox5.Text), "اطلاعات عضو ویرایش شد");
+                Db.Say(Db.Execute("UPDATE Member SET Name = @p1, Family = @p2, Phone = @p3, Address = @p4 WHERE MemberID = @p0",
+                    id, textBox2.Text, textBox3.Text, textBox4.Text, textBox5.Text), "اطلاعات عضو ویرایش شد", none);
         }
 
         private void button3_Click(object sender, EventArgs e)
         {
             int id;
             if (Db.Code(textBox1, out id))
-                Say(Db.Execute("DELETE FROM Member WHERE MemberID = @p0", id), "عضو حذف شد");
-        }
-
-        // rows changed: none means no member has the code; -1, the database's error was shown
-        private void Say(int rows, string text)
-        {
-            if (rows == 0)
-                MessageBox.Show("عضوی با این کد یافت نشد");
-            else if (rows > 0)
-                MessageBox.Show(text);
+                Db.Say(Db.Execute("DELETE FROM Member WHERE MemberID = @p0", id), "عضو حذف شد", none);
         }
     }
 }
