@@ -56,7 +56,7 @@ namespace Lib.Tests
         {
             Menu("فایل", "امانت");
             main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First().DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "خروج").PerformClick();
-            Assert.Empty(Application.OpenForms.Cast<Form>().Where(f => f.Visible));
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Visible);
             Application.DoEvents(); // takes the quit that Exit posts, which would end the next tests' message boxes
         }
     }
