@@ -74,15 +74,15 @@ static (byte, byte[]) Receive(Stream s)
 
 static void Send(Stream s, byte[] data)
 {
-    for (int at = 0, id = 1; at < data.Length || at == 0; id++)
+    int at = 0, id = 1;
+    do
     {
         int n = Math.Min(4088, data.Length - at);
-        bool last = at + n == data.Length;
-        s.Write(new byte[] { 0x04, (byte)(last ? 1 : 0), (byte)((n + 8) >> 8), (byte)(n + 8), 0, 0, (byte)id, 0 });
+        byte last = (byte)(at + n == data.Length ? 1 : 0);
+        s.Write(new byte[] { 0x04, last, (byte)((n + 8) >> 8), (byte)(n + 8), 0, 0, (byte)id++, 0 });
         s.Write(data, at, n);
         at += n;
-        if (last) break;
-    }
+    } while (at < data.Length);
 }
 
 static int Headers(byte[] msg) => BitConverter.ToInt32(msg, 0);
