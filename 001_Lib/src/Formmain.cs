@@ -179,7 +179,7 @@ namespace Lib
             this.ExitToolStripMenuItem.ForeColor = Color.Red;
             this.ExitToolStripMenuItem.Image = global::Lib.Properties.Resources._7201;
             this.ExitToolStripMenuItem.Name = "ExitToolStripMenuItem";
-            this.ExitToolStripMenuItem.ShortcutKeys = Keys.Control | Keys.X;
+            this.ExitToolStripMenuItem.ShortcutKeys = Keys.Alt | Keys.F4;
             this.ExitToolStripMenuItem.Size = new Size(232, 42);
             this.ExitToolStripMenuItem.Text = "خروج";
             this.ExitToolStripMenuItem.Click += new EventHandler(this.ExitToolStripMenuItem_Click);

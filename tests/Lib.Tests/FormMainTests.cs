@@ -54,6 +54,12 @@ namespace Lib.Tests
         [Fact]
         public void Exit_closes_the_program()
         {
+            // cut in a child's text box is the text box's, not Exit's
+            TextBox box = (TextBox)Menu("فایل", "جدید", "عضو").Controls["textBox2"];
+            Message m = Message.Create(box.Handle, 0x100, (IntPtr)Keys.X, IntPtr.Zero);
+            typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { m, Keys.Control | Keys.X });
+            Assert.True(main.Visible);
+
             Menu("فایل", "امانت");
             main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First().DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "خروج").PerformClick();
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Visible);
