@@ -62,6 +62,19 @@ namespace Lib
                 MessageBox.Show(done);
         }
 
+        // fills boxes, in column order, with the row sql finds for code; where none, says none
+        public static void Fill(string sql, int code, string none, params TextBox[] boxes)
+        {
+            DataTable t = Read(sql, code);
+            if (t.Rows.Count == 0)
+            {
+                MessageBox.Show(none);
+                return;
+            }
+            for (int i = 0; i < boxes.Length; i++)
+                boxes[i].Text = t.Rows[0][i].ToString();
+        }
+
         // a code typed in box; an empty or non-numeric one is refused with a message
         public static bool Code(TextBox box, out int code)
         {

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -118,17 +117,8 @@ namespace Lib
         private void button2_Click(object sender, EventArgs e)
         {
             int id;
-            if (!Db.Code(textBox1, out id))
-                return;
-            DataTable t = Db.Read("SELECT Title, Author, Publisher FROM Book WHERE BookID = @p0", id);
-            if (t.Rows.Count == 0)
-            {
-                MessageBox.Show(none);
-                return;
-            }
-            textBox2.Text = t.Rows[0][0].ToString();
-            textBox3.Text = t.Rows[0][1].ToString();
-            textBox4.Text = t.Rows[0][2].ToString();
+            if (Db.Code(textBox1, out id))
+                Db.Fill("SELECT Title, Author, Publisher FROM Book WHERE BookID = @p0", id, none, textBox2, textBox3, textBox4);
         }
 
         private void button3_Click(object sender, EventArgs e)

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -113,18 +112,8 @@ namespace Lib
         private void button1_Click(object sender, EventArgs e)
         {
             int id;
-            if (!Db.Code(textBox1, out id))
-                return;
-            DataTable t = Db.Read("SELECT Name, Family, Phone, Address FROM Member WHERE MemberID = @p0", id);
-            if (t.Rows.Count == 0)
-            {
-                MessageBox.Show(none);
-                return;
-            }
-            textBox2.Text = t.Rows[0][0].ToString();
-            textBox3.Text = t.Rows[0][1].ToString();
-            textBox4.Text = t.Rows[0][2].ToString();
-            textBox5.Text = t.Rows[0][3].ToString();
+            if (Db.Code(textBox1, out id))
+                Db.Fill("SELECT Name, Family, Phone, Address FROM Member WHERE MemberID = @p0", id, none, textBox2, textBox3, textBox4, textBox5);
         }
 
         private void button2_Click(object sender, EventArgs e)
