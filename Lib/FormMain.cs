@@ -26,7 +26,7 @@ namespace Lib
         private ToolStripMenuItem BookToolStripMenuItem;
         private ToolStripMenuItem AmanatToolStripMenuItem;
         private ToolStripMenuItem ExitToolStripMenuItem;
-        private ToolStripMenuItem EdiToolStripMenuItem;
+        private ToolStripMenuItem EditToolStripMenuItem;
         private ToolStripMenuItem Edit_MemberToolStripMenuItem;
         private ToolStripMenuItem Edit_bookToolStripMenuItem;
         private ToolStripMenuItem ReportToolStripMenuItem;
@@ -34,11 +34,11 @@ namespace Lib
         private ToolStripMenuItem Member_ListToolStripMenuItem;
         private ToolStripMenuItem Book_listToolStripMenuItem;
         private ToolStrip toolStrip1;
-        private ToolStripButton toolStripSplitButton1;
-        private ToolStripButton toolStripDropDownButton1;
+        private ToolStripButton newMemberToolStripButton;
+        private ToolStripButton editMemberToolStripButton;
         private ToolStripButton toolStripButton1;
         private ToolStripButton toolStripButton2;
-        private ToolStripDropDownButton toolStripButton3;
+        private ToolStripDropDownButton reportToolStripDropDownButton;
         private ToolStripButton helpToolStripButton;
         private ToolStripMenuItem List_Book_AmanatiToolStripMenuItem;
         private ToolStripMenuItem List_BookToolStripMenuItem;
@@ -80,7 +80,7 @@ namespace Lib
             this.BookToolStripMenuItem = new ToolStripMenuItem();
             this.AmanatToolStripMenuItem = new ToolStripMenuItem();
             this.ExitToolStripMenuItem = new ToolStripMenuItem();
-            this.EdiToolStripMenuItem = new ToolStripMenuItem();
+            this.EditToolStripMenuItem = new ToolStripMenuItem();
             this.Edit_MemberToolStripMenuItem = new ToolStripMenuItem();
             this.Edit_bookToolStripMenuItem = new ToolStripMenuItem();
             this.ReportToolStripMenuItem = new ToolStripMenuItem();
@@ -88,11 +88,11 @@ namespace Lib
             this.Member_ListToolStripMenuItem = new ToolStripMenuItem();
             this.Book_listToolStripMenuItem = new ToolStripMenuItem();
             this.toolStrip1 = new ToolStrip();
-            this.toolStripSplitButton1 = new ToolStripButton();
-            this.toolStripDropDownButton1 = new ToolStripButton();
+            this.newMemberToolStripButton = new ToolStripButton();
+            this.editMemberToolStripButton = new ToolStripButton();
             this.toolStripButton1 = new ToolStripButton();
             this.toolStripButton2 = new ToolStripButton();
-            this.toolStripButton3 = new ToolStripDropDownButton();
+            this.reportToolStripDropDownButton = new ToolStripDropDownButton();
             this.List_Book_AmanatiToolStripMenuItem = new ToolStripMenuItem();
             this.List_BookToolStripMenuItem = new ToolStripMenuItem();
             this.List_MemberToolStripMenuItem = new ToolStripMenuItem();
@@ -111,7 +111,7 @@ namespace Lib
             this.menuStrip1.BackgroundImageLayout = ImageLayout.Stretch;
             this.menuStrip1.Items.AddRange(new ToolStripItem[] {
             this.FileToolStripMenuItem,
-            this.EdiToolStripMenuItem,
+            this.EditToolStripMenuItem,
             this.ReportToolStripMenuItem});
             this.menuStrip1.Location = new Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -184,17 +184,17 @@ namespace Lib
             this.ExitToolStripMenuItem.Text = "خروج";
             this.ExitToolStripMenuItem.Click += new EventHandler(this.ExitToolStripMenuItem_Click);
             // 
-            // EdiToolStripMenuItem
+            // EditToolStripMenuItem
             // 
-            this.EdiToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
+            this.EditToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
             this.Edit_MemberToolStripMenuItem,
             this.Edit_bookToolStripMenuItem});
-            this.EdiToolStripMenuItem.Font = new Font("B Nazanin", 18F, FontStyle.Bold);
-            this.EdiToolStripMenuItem.ForeColor = Color.Blue;
-            this.EdiToolStripMenuItem.Image = global::Lib.Properties.Resources.AVX_ICONS_BOOKS_ONLINE;
-            this.EdiToolStripMenuItem.Name = "EdiToolStripMenuItem";
-            this.EdiToolStripMenuItem.Size = new Size(107, 42);
-            this.EdiToolStripMenuItem.Text = "ویرایش";
+            this.EditToolStripMenuItem.Font = new Font("B Nazanin", 18F, FontStyle.Bold);
+            this.EditToolStripMenuItem.ForeColor = Color.Blue;
+            this.EditToolStripMenuItem.Image = global::Lib.Properties.Resources.AVX_ICONS_BOOKS_ONLINE;
+            this.EditToolStripMenuItem.Name = "EditToolStripMenuItem";
+            this.EditToolStripMenuItem.Size = new Size(107, 42);
+            this.EditToolStripMenuItem.Text = "ویرایش";
             // 
             // Edit_MemberToolStripMenuItem
             // 
@@ -263,11 +263,11 @@ namespace Lib
             this.toolStrip1.BackgroundImage = global::Lib.Properties.Resources.Banner_1___taktemp_com____2_;
             this.toolStrip1.GripStyle = ToolStripGripStyle.Hidden;
             this.toolStrip1.Items.AddRange(new ToolStripItem[] {
-            this.toolStripSplitButton1,
-            this.toolStripDropDownButton1,
+            this.newMemberToolStripButton,
+            this.editMemberToolStripButton,
             this.toolStripButton1,
             this.toolStripButton2,
-            this.toolStripButton3,
+            this.reportToolStripDropDownButton,
             this.helpToolStripButton});
             this.toolStrip1.Location = new Point(0, 46);
             this.toolStrip1.Name = "toolStrip1";
@@ -275,33 +275,33 @@ namespace Lib
             this.toolStrip1.TabIndex = 7;
             this.toolStrip1.Text = "toolStrip1";
             // 
-            // toolStripSplitButton1
+            // newMemberToolStripButton
             // 
-            this.toolStripSplitButton1.Font = new Font("B Nazanin", 18F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(178)));
-            this.toolStripSplitButton1.ForeColor = Color.Blue;
-            this.toolStripSplitButton1.Image = global::Lib.Properties.Resources.QUICKBOOKS;
-            this.toolStripSplitButton1.ImageScaling = ToolStripItemImageScaling.None;
-            this.toolStripSplitButton1.ImageTransparentColor = Color.Magenta;
-            this.toolStripSplitButton1.Name = "toolStripSplitButton1";
-            this.toolStripSplitButton1.Size = new Size(169, 64);
-            this.toolStripSplitButton1.Text = "عضو جدید";
-            this.toolStripSplitButton1.ToolTipText = "برای ثبت عضو جدید کلیک نمایید";
-            this.toolStripSplitButton1.MouseMove += new MouseEventHandler(this.toolStripSplitButton1_MouseMove);
-            this.toolStripSplitButton1.Click += new EventHandler(this.toolStripSplitButton1_Click_1);
+            this.newMemberToolStripButton.Font = new Font("B Nazanin", 18F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(178)));
+            this.newMemberToolStripButton.ForeColor = Color.Blue;
+            this.newMemberToolStripButton.Image = global::Lib.Properties.Resources.QUICKBOOKS;
+            this.newMemberToolStripButton.ImageScaling = ToolStripItemImageScaling.None;
+            this.newMemberToolStripButton.ImageTransparentColor = Color.Magenta;
+            this.newMemberToolStripButton.Name = "newMemberToolStripButton";
+            this.newMemberToolStripButton.Size = new Size(169, 64);
+            this.newMemberToolStripButton.Text = "عضو جدید";
+            this.newMemberToolStripButton.ToolTipText = "برای ثبت عضو جدید کلیک نمایید";
+            this.newMemberToolStripButton.MouseMove += new MouseEventHandler(this.newMemberToolStripButton_MouseMove);
+            this.newMemberToolStripButton.Click += new EventHandler(this.newMemberToolStripButton_Click_1);
             // 
-            // toolStripDropDownButton1
+            // editMemberToolStripButton
             // 
-            this.toolStripDropDownButton1.Font = new Font("B Nazanin", 18F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(178)));
-            this.toolStripDropDownButton1.ForeColor = Color.Black;
-            this.toolStripDropDownButton1.Image = global::Lib.Properties.Resources.XP_PPL0811;
-            this.toolStripDropDownButton1.ImageScaling = ToolStripItemImageScaling.None;
-            this.toolStripDropDownButton1.ImageTransparentColor = Color.Magenta;
-            this.toolStripDropDownButton1.Name = "toolStripDropDownButton1";
-            this.toolStripDropDownButton1.Size = new Size(172, 64);
-            this.toolStripDropDownButton1.Text = "ویرایش اعضا";
-            this.toolStripDropDownButton1.ToolTipText = " برای ویرایش اطلاعات اعضا اینجا را کلیک نمایید";
-            this.toolStripDropDownButton1.MouseMove += new MouseEventHandler(this.toolStripDropDownButton1_MouseMove);
-            this.toolStripDropDownButton1.Click += new EventHandler(this.toolStripDropDownButton1_Click_1);
+            this.editMemberToolStripButton.Font = new Font("B Nazanin", 18F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(178)));
+            this.editMemberToolStripButton.ForeColor = Color.Black;
+            this.editMemberToolStripButton.Image = global::Lib.Properties.Resources.XP_PPL0811;
+            this.editMemberToolStripButton.ImageScaling = ToolStripItemImageScaling.None;
+            this.editMemberToolStripButton.ImageTransparentColor = Color.Magenta;
+            this.editMemberToolStripButton.Name = "editMemberToolStripButton";
+            this.editMemberToolStripButton.Size = new Size(172, 64);
+            this.editMemberToolStripButton.Text = "ویرایش اعضا";
+            this.editMemberToolStripButton.ToolTipText = " برای ویرایش اطلاعات اعضا اینجا را کلیک نمایید";
+            this.editMemberToolStripButton.MouseMove += new MouseEventHandler(this.editMemberToolStripButton_MouseMove);
+            this.editMemberToolStripButton.Click += new EventHandler(this.editMemberToolStripButton_Click_1);
             // 
             // toolStripButton1
             // 
@@ -331,20 +331,20 @@ namespace Lib
             this.toolStripButton2.MouseMove += new MouseEventHandler(this.toolStripButton2_MouseMove);
             this.toolStripButton2.Click += new EventHandler(this.toolStripButton2_Click_1);
             // 
-            // toolStripButton3
+            // reportToolStripDropDownButton
             // 
-            this.toolStripButton3.DropDownItems.AddRange(new ToolStripItem[] {
+            this.reportToolStripDropDownButton.DropDownItems.AddRange(new ToolStripItem[] {
             this.List_Book_AmanatiToolStripMenuItem,
             this.List_BookToolStripMenuItem,
             this.List_MemberToolStripMenuItem});
-            this.toolStripButton3.Font = new Font("B Nazanin", 18F, FontStyle.Bold);
-            this.toolStripButton3.ForeColor = SystemColors.ControlText;
-            this.toolStripButton3.Image = global::Lib.Properties.Resources.PrintLib;
-            this.toolStripButton3.ImageScaling = ToolStripItemImageScaling.None;
-            this.toolStripButton3.ImageTransparentColor = Color.Magenta;
-            this.toolStripButton3.Name = "toolStripButton3";
-            this.toolStripButton3.Size = new Size(131, 64);
-            this.toolStripButton3.Text = "گزارش";
+            this.reportToolStripDropDownButton.Font = new Font("B Nazanin", 18F, FontStyle.Bold);
+            this.reportToolStripDropDownButton.ForeColor = SystemColors.ControlText;
+            this.reportToolStripDropDownButton.Image = global::Lib.Properties.Resources.PrintLib;
+            this.reportToolStripDropDownButton.ImageScaling = ToolStripItemImageScaling.None;
+            this.reportToolStripDropDownButton.ImageTransparentColor = Color.Magenta;
+            this.reportToolStripDropDownButton.Name = "reportToolStripDropDownButton";
+            this.reportToolStripDropDownButton.Size = new Size(131, 64);
+            this.reportToolStripDropDownButton.Text = "گزارش";
             // 
             // List_Book_AmanatiToolStripMenuItem
             // 
@@ -567,12 +567,12 @@ namespace Lib
 
         }
 
-        private void toolStripSplitButton1_Click_1(object sender, EventArgs e)
+        private void newMemberToolStripButton_Click_1(object sender, EventArgs e)
         {
             MemberToolStripMenuItem_Click(sender, e);
         }
 
-        private void toolStripDropDownButton1_Click_1(object sender, EventArgs e)
+        private void editMemberToolStripButton_Click_1(object sender, EventArgs e)
         {
             Edit_MemberToolStripMenuItem_Click(sender, e);
         }
@@ -612,12 +612,12 @@ namespace Lib
         /// Each hover handler overwrites the status label. The hint stays until another MouseMove
         /// handler replaces it.
         /// </summary>
-        private void toolStripSplitButton1_MouseMove(object sender, MouseEventArgs e)
+        private void newMemberToolStripButton_MouseMove(object sender, MouseEventArgs e)
         {
             STLabel1.Text = "برای ثبت عضو جدید کلیک نمایید";
         }
 
-        private void toolStripDropDownButton1_MouseMove(object sender, MouseEventArgs e)
+        private void editMemberToolStripButton_MouseMove(object sender, MouseEventArgs e)
         {
             STLabel1.Text = " برای ویرایش اطلاعات اعضا اینجا را کلیک نمایید";
         }
